@@ -13,7 +13,7 @@ public class CarCs : MonoBehaviour
     float FordaDeAceleracao = 10000;
     float BrakePower = 1000000000;
 
-    void Strat()
+    void Start()
     {
         RigitBody.mass = 1500f;
     }
