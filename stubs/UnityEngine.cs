@@ -7,8 +7,8 @@ namespace UnityEngine
 {
     public class Component
     {
-        public GameObject gameObject = new GameObject();
-        public Transform transform = new Transform();
+        public GameObject gameObject = new();
+        public Transform transform = new();
 
         public void SendMessage(string methodName, object value = null)
         {
@@ -75,7 +75,7 @@ namespace UnityEngine
 
     public static class Input
     {
-        public static Dictionary<string, float> held = new Dictionary<string, float>();
+        public static Dictionary<string, float> held = new();
         public static bool GetKey(KeyCode key) { return held.ContainsKey(key.ToString()); }
         public static float GetAxis(string axisName) { return held.GetValueOrDefault(axisName); }
     }

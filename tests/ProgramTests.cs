@@ -8,7 +8,7 @@ public class ProgramTests
     static string[] Run(string input)
     {
         UnityEngine.Application.hasQuit = false;
-        StringWriter output = new StringWriter();
+        StringWriter output = new();
         Console.SetIn(new StringReader(input));
         Console.SetOut(output);
         Program.Main();
