@@ -10,7 +10,7 @@ public class CarCs : MonoBehaviour
     int count;
     public Text CountText;
     float MaximaDirecao = 40;
-    float FordaDeAceleracao = 10000;
+    float ForcaDeAceleracao = 10000;
     float BrakePower = 1000000000;
 
     void Start()
@@ -29,7 +29,7 @@ public class CarCs : MonoBehaviour
     {
         // Axes run from -1 to 1, so torque spans ±10000 and steering ±40 degrees; half right gives
         // 20.
-        ForceNow = Input.GetAxis("Vertical") * FordaDeAceleracao;
+        ForceNow = Input.GetAxis("Vertical") * ForcaDeAceleracao;
         AngleNow= Input.GetAxis("Horizontal") * MaximaDirecao;
         // BrakeNow holds the brake torque from the previous physics step, because it is read
         // before this step changes it.
